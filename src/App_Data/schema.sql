@@ -1,0 +1,1 @@
+CREATE TABLE Branch (BranchId INTEGER PRIMARY KEY, BranchName TEXT);
