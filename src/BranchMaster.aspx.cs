@@ -86,7 +86,7 @@ public class BranchMaster : System.Web.UI.Page, System.Web.SessionState.IRequire
     private void CheckLoginUserPermission()
     {
         SystemUser user = Session["objSystemUser"] as SystemUser;
-        if (!Convert.ToBoolean(user.IsAdmin))
+        if (!Convert.ToBoolean(user?.IsAdmin))
         {
             Grid_Branch.MasterTableView.CommandItemDisplay = GridCommandItemDisplay.None;
             Grid_Branch.Columns.FindByUniqueName("EditColumn").Visible = false;
@@ -119,6 +119,8 @@ public class BranchMaster : System.Web.UI.Page, System.Web.SessionState.IRequire
     protected void Grid_Branch_DeleteCommand(object sender, GridCommandEventArgs e)
     {
         e.Canceled = true;
+        if (!Convert.ToBoolean((Session["objSystemUser"] as SystemUser)?.IsAdmin))
+            return;
         e.Item.Selected = true;
 
         GridDataItem item = (e.CommandSource as ImageButton).NamingContainer as GridDataItem;

@@ -1,4 +1,4 @@
-// Stand-in for the commercial Telerik controls: what the branch page uses, as plain HTML.
+// Stand-in for the Telerik controls the branch page uses, as plain HTML.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,28 +47,24 @@ namespace Telerik.Web.UI
 
     public class GridDataItem : TableRow, INamingContainer
     {
-        public GridTableView OwnerTableView;
+        public RadGrid OwnerTableView;
         public int ItemIndex;
         public bool Selected;
         public TableCell this[string uniqueName] => (TableCell)FindControl(uniqueName);
     }
 
     [ParseChildren(true)]
-    public class GridTableView : Table
+    public class RadGrid : Table, INamingContainer
     {
         public string DataKeyNames;
         public GridCommandItemDisplay CommandItemDisplay;
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public ArrayList DataKeyValues = new ArrayList();
-    }
-
-    public class RadGrid : GridTableView, INamingContainer
-    {
         public event EventHandler<GridNeedDataSourceEventArgs> NeedDataSource;
         public event EventHandler<GridItemEventArgs> ItemCreated;
         public event EventHandler<GridCommandEventArgs> DeleteCommand;
         public object DataSource;
-        public GridTableView MasterTableView => this;
+        public RadGrid MasterTableView => this;
 
         protected override void OnLoad(EventArgs e) => Rebind();
 
