@@ -77,8 +77,8 @@ public class BranchMaster : System.Web.UI.Page, System.Web.SessionState.IRequire
     public void PopulateDataGrid()
     {
         DataGridDAL objDataGridDAL = new DataGridDAL();
-        string MaxRecords = "0";
-        DataTable dtb = objDataGridDAL.getDataGridRecordsWithMaxRecords("Branch", "", Convert.ToInt32(MaxRecords), "", "", "");
+        int MaxRecords = 0;
+        DataTable dtb = objDataGridDAL.getDataGridRecordsWithMaxRecords("Branch", "", MaxRecords, "", "", "");
         Grid_Branch.DataSource = dtb;
         CheckLoginUserPermission();
     }
@@ -124,7 +124,7 @@ public class BranchMaster : System.Web.UI.Page, System.Web.SessionState.IRequire
         e.Item.Selected = true;
 
         GridDataItem item = (e.CommandSource as ImageButton).NamingContainer as GridDataItem;
-        string Id = (item["BranchId"].Text);
+        string Id = item["BranchId"].Text;
 
         BranchDAL login = new BranchDAL();
         string str = login.DeleteBranch(Convert.ToInt32(Id));
