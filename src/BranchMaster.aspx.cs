@@ -126,8 +126,8 @@ public class BranchMaster : System.Web.UI.Page, System.Web.SessionState.IRequire
         GridDataItem item = (e.CommandSource as ImageButton).NamingContainer as GridDataItem;
         string Id = item["BranchId"].Text;
 
-        BranchDAL login = new BranchDAL();
-        string str = login.DeleteBranch(Convert.ToInt32(Id));
+        BranchDAL objBranchDAL = new BranchDAL();
+        string str = objBranchDAL.DeleteBranch(Convert.ToInt32(Id));
         MessageBox(str, "Failure");
         Grid_Branch.Rebind();
     }
